@@ -1,0 +1,67 @@
+namespace App.Resources
+{
+    using System.Windows.Controls;
+
+    /// <summary>
+    /// BASESetting.xaml 的交互逻辑
+    /// </summary>
+    public sealed partial class DecimalSettingsControl : UserControl
+    {
+        /// <summary>
+        /// Set after the first complete load so ApplyValues fills the inputs only once.
+        /// </summary>
+        private bool _terminal = false;
+
+        public DecimalSettingsControl()
+        {
+            InitializeComponent();
+        }
+        internal void ApplyValues()
+        {
+            if (AppState.IsStatusActive)
+            {
+                if (!_terminal)
+                {
+
+                    // long.Parse throws on empty or non-numeric text; a throw leaves _terminal
+                    // false, so a later call tries again, though earlier inputs may already be
+                    // set.
+                    FirstInput.Value = long.Parse(AppState.CommandHub.Hate);
+                    SecondInput.Value = long.Parse(AppState.CommandHub.Conscious);
+                    FourthInput.Value = long.Parse(AppState.CommandHub.Memory);
+                    ThirdInput.Value = long.Parse(AppState.CommandHub.Skill);
+
+                    _terminal = true;
+                }
+            }
+        }
+        /// <summary>
+        /// Routes by the sender's Name; an input whose Name matches none of the four strings
+        /// changes nothing.
+        /// </summary>
+        private void ValueChanged(object sender, System.Windows.RoutedPropertyChangedEventArgs<decimal> e)
+        {
+            var numericUpDown = sender as DecimalUpDown;
+            string numericUpDownName;
+            if ((numericUpDownName = numericUpDown.Name) != null)
+            {
+                if (numericUpDownName == "spdHP")
+                {
+                    AppState.CommandHub.Hate = System.Convert.ToString(numericUpDown.Value);
+                }
+                else if (numericUpDownName == "spdAT")
+                {
+                    AppState.CommandHub.Conscious = System.Convert.ToString(numericUpDown.Value);
+                }
+                else if (numericUpDownName == "spdMP")
+                {
+                    AppState.CommandHub.Memory = System.Convert.ToString(numericUpDown.Value);
+                }
+                else if (numericUpDownName == "spdAG")
+                {
+                    AppState.CommandHub.Skill = System.Convert.ToString(numericUpDown.Value);
+                }
+            }
+        }
+    }
+}
