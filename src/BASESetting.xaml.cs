@@ -45,19 +45,19 @@ namespace App.Resources
             string numericUpDownName;
             if ((numericUpDownName = numericUpDown.Name) != null)
             {
-                if (numericUpDownName == "spdHP")
+                if (numericUpDownName == "FirstInput")
                 {
                     AppState.CommandHub.Hate = System.Convert.ToString(numericUpDown.Value);
                 }
-                else if (numericUpDownName == "spdAT")
+                else if (numericUpDownName == "SecondInput")
                 {
                     AppState.CommandHub.Conscious = System.Convert.ToString(numericUpDown.Value);
                 }
-                else if (numericUpDownName == "spdMP")
+                else if (numericUpDownName == "FourthInput")
                 {
                     AppState.CommandHub.Memory = System.Convert.ToString(numericUpDown.Value);
                 }
-                else if (numericUpDownName == "spdAG")
+                else if (numericUpDownName == "ThirdInput")
                 {
                     AppState.CommandHub.Skill = System.Convert.ToString(numericUpDown.Value);
                 }

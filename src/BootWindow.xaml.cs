@@ -14,9 +14,13 @@ namespace App.Resources
         /// <summary>
         /// These auto-properties hold no logic; this class neither reads nor writes them.
         /// </summary>
-        public bool isAnimating { get; set; }
-        public int CurrentChar { get; set; }
-        public bool isFadingIn { get; set; }
-        public bool isFadingOut { get; set; }
+        public bool IsTyping { get; set; }
+        public int CharacterIndex { get; set; }
+        public bool IsFadingIn { get; set; }
+        public bool IsFadingOut { get; set; }
+        /// <summary>
+        /// Whether the character panel is slid in; shared, as MainWindow has one panel.
+        /// </summary>
+        public static bool IsDisplayed { get; set; }
     }
 }

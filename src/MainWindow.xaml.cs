@@ -39,7 +39,7 @@ namespace App.Resources
 			// Frames are taken on a 112 px horizontal and 16 px vertical stride, each 72x72, then
 			// trimmed by 4 px on every side to 64x64. For x = 2, y = 1 the outer crop is (224, 16,
 			// 72, 72) and the kept image covers pixels 228–291 across and 20–83 down.
-			BitmapImage spriteSheet = new BitmapImage(new Uri(String.Concat(filePath, ".png")));
+			BitmapImage spriteSheet = new BitmapImage(new Uri(String.Concat(filePath, ".png"), UriKind.Relative));
 			Int32 xLen = (Int32)spriteSheet.PixelWidth / 9;
 			Int32 yLen = (Int32)spriteSheet.PixelHeight / 4;
 
@@ -220,7 +220,7 @@ namespace App.Resources
 					return;
 				}
 				characterPanel.CharacterIndex = state.CharacterIndex;
-				gameSession.ResultHost.Show(state.CharacterIndex);
+				gameSession.ResultHost.PopulateList(state.CharacterIndex);
 			}
 		}
 
@@ -388,10 +388,11 @@ namespace App.Resources
 			gameSession.HudHost.Clear();
 			gameSession.OverlayHost.Clear();
 			gameSession.CurrentIndex = -1;
-			gameSession.ConnectHost.modeSelector.SelectedIndex = 0;
-			gameSession.ConnectHost.firstOption.IsChecked = false;
-			gameSession.ConnectHost.secondOption.IsChecked = false;
-			gameSession.ConnectHost.thirdOption.IsChecked = false;
+			gameSession.lastChar = -1;
+			gameSession.ConnectHost.ModeSelector.SelectedIndex = 0;
+			gameSession.ConnectHost.FirstSlot.IsChecked = false;
+			gameSession.ConnectHost.SecondSlot.IsChecked = false;
+			gameSession.ConnectHost.ThirdSlot.IsChecked = false;
 			AppState.PageItems.Clear();
 			AppState.ViewMode = ScreenMode.Default;
 		}
@@ -402,10 +403,10 @@ namespace App.Resources
 			gameSession.OverlayHost.Refresh();
 			gameSession.MenuHost.Refresh();
 			gameSession.UpdateValues();
-			gameSession.StandbyHost.slider1.Value = Convert.ToDouble(AppState.CommandHub.Value1);
-			gameSession.StandbyHost.slider2.Value = Convert.ToDouble(AppState.CommandHub.Value2);
-			gameSession.StandbyHost.slider3.Value = Convert.ToDouble(AppState.CommandHub.Value3);
-			gameSession.StandbyHost.slider4.Value = Convert.ToDouble(AppState.CommandHub.Value4);
+			gameSession.StandbyHost.FirstInput.Value = Convert.ToDecimal(AppState.CommandHub.Hate);
+			gameSession.StandbyHost.SecondInput.Value = Convert.ToDecimal(AppState.CommandHub.Conscious);
+			gameSession.StandbyHost.ThirdInput.Value = Convert.ToDecimal(AppState.CommandHub.Skill);
+			gameSession.StandbyHost.FourthInput.Value = Convert.ToDecimal(AppState.CommandHub.Memory);
 		}
 
 		private void Button_Save(Object sender, RoutedEventArgs e)
@@ -419,7 +420,7 @@ namespace App.Resources
 		{
 			pivotationCollectionButtonCare = "select_status";
 			AppState.ViewMode = ScreenMode.Status;
-			gameSession.StandbyHost.Refresh();
+			gameSession.StandbyHost.ApplyValues();
 			sideButtons_In();
 		}
 

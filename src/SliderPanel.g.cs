@@ -299,7 +299,7 @@ namespace App.Resources {
                 return;
             }
             _contentLoaded = true;
-            System.Uri resourceLocater = new System.Uri("/Jörmungandr;component/views/f1.xaml", System.UriKind.Relative);
+            System.Uri resourceLocater = new System.Uri("/JörmungandrBot4;component/views/f1.xaml", System.UriKind.Relative);
             
             #line 1 "..\..\Views\F1.xaml"
             System.Windows.Application.LoadComponent(this, resourceLocater);

@@ -132,7 +132,7 @@ namespace App.Resources {
             }
         }
         
-        internal int SetChar {
+        internal int CurrentIndex {
             get {
                 return setChar;
             }
@@ -284,7 +284,7 @@ namespace App.Resources {
                 return;
             }
             _contentLoaded = true;
-            System.Uri resourceLocater = new System.Uri("/Jörmungandr;component/views/settings2.xaml", System.UriKind.Relative);
+            System.Uri resourceLocater = new System.Uri("/JörmungandrBot4;component/views/settings2.xaml", System.UriKind.Relative);
             
             #line 1 "..\..\Views\Settings2.xaml"
             System.Windows.Application.LoadComponent(this, resourceLocater);

@@ -1,0 +1,23 @@
+namespace App.Resources
+{
+    using System.Windows;
+    using System.Windows.Controls;
+
+    /// <summary>
+    /// The about box: shown and focused by StartAnimation, hidden by MainWindow when it loses
+    /// focus.
+    /// </summary>
+    public class TitleScreen : UserControl
+    {
+        public TitleScreen()
+        {
+            Focusable = true;
+        }
+
+        internal void StartAnimation()
+        {
+            Visibility = Visibility.Visible;
+            Focus();
+        }
+    }
+}

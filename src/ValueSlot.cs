@@ -1,0 +1,7 @@
+/// <summary>
+/// One switch of SettingsControl. In the global namespace, as BASESystem.xaml's empty
+/// clr-namespace names it.
+/// </summary>
+public class ValueSlot : System.Windows.Controls.CheckBox
+{
+}
