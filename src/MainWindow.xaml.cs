@@ -34,6 +34,59 @@ namespace App.Resources
 		private readonly BackgroundWorker loadBgWorker;
 		private readonly BackgroundWorker saveBgWorker;
 
+		public MainWindow()
+		{
+			InitializeComponent();
+			// Created on the UI thread, so tasks started through the factory run on it.
+			scheduler = TaskScheduler.FromCurrentSynchronizationContext();
+			factory = new TaskFactory(scheduler);
+			animator = new AnimationRunner();
+			// StartIntro and timer_Elapsed take the overlay from Tag.
+			modalHost = new ModalHost(this);
+			Tag = modalHost;
+			characterKeys = new List<String>();
+			visibles = new List<FrameworkElement>();
+			mainPanelSBRD = (Storyboard)FindResource("mainPanelSBRD");
+			mainPanelOutSBRD = (Storyboard)FindResource("mainPanelOutSBRD");
+			loadBgWorker = new BackgroundWorker();
+			loadBgWorker.WorkerReportsProgress = true;
+			loadBgWorker.DoWork += BGWDO;
+			loadBgWorker.ProgressChanged += LoadBgWorker_ProgressChanged;
+			loadBgWorker.RunWorkerCompleted += BGWCompleted;
+			saveBgWorker = new BackgroundWorker();
+			saveBgWorker.WorkerReportsProgress = true;
+			saveBgWorker.DoWork += BGWDO2;
+			saveBgWorker.ProgressChanged += SaveBgWorker_ProgressChanged;
+			saveBgWorker.RunWorkerCompleted += BGWCompleted2;
+			AppState.StatusChanged += FileLoaded;
+			AppState.RunningChanged += FileSaved;
+			watchdogTimer = new Timer(1000.0);
+			watchdogTimer.Elapsed += timer_Elapsed;
+			watchdogTimer.Start();
+			controlPanels.Jv4_toolbar_button_load.Click += (Object sender, RoutedEventArgs e) => LoadFile();
+			controlPanels.Jv4_toolbar_button_reflect_load.Click += (Object sender, RoutedEventArgs e) => LoadFile();
+			controlPanels.Jv4_toolbar_button_Save.Click += Button_Save;
+			controlPanels.Jv4_toolbar_button_Stats.Click += Button_Stats;
+			controlPanels.Jv4_toolbar_button_Characters.Click += Button_Characters;
+			controlPanels.Jv4_toolbar_button_Items.Click += Button_Items;
+			// A character's key is its button's name; its image sits at the same index in
+			// characterCanvas and holds itself in Tag, as HideCharPanel reads it.
+			foreach (Button charButton in characterPanel.RootGrid.Children)
+			{
+				charButton.Click += CharButton;
+				characterKeys.Add(charButton.Name);
+				ImageHost charImage = new ImageHost();
+				charImage.Opacity = 0.0;
+				charImage.Tag = charImage;
+				characterCanvas.Children.Add(charImage);
+			}
+			aboutPopup.LostFocus += about_LostFocus;
+			AppState.LoadProgress = controlPanels.progressIndicator.LoadGauge;
+			AppState.SaveProgress = controlPanels.progressIndicator.SaveGauge;
+			InitVisibles();
+			StartIntro();
+		}
+
 		private void mkImage(String filePath)
 		{
 			// Frames are taken on a 112 px horizontal and 16 px vertical stride, each 72x72, then
