@@ -5,7 +5,7 @@ namespace App.Resources
     /// <summary>
     /// The program's start: App.xaml opens MainWindow.
     /// </summary>
-    public partial class Startup : Application
+    public partial class EditorApplication : Application
     {
     }
 }
