@@ -12,6 +12,8 @@ namespace App.Resources
         public TitleScreen()
         {
             Focusable = true;
+            // The title that the message boxes use as their caption.
+            Content = AppState.Version;
         }
 
         internal void StartAnimation()

@@ -58,17 +58,23 @@ namespace App.Resources.Tests
             SaveData data = new SaveData();
             data.Enemies.Add("Slime");
             data.Enemies.Add("Wyrm");
-            Dialogue dialogue = new Dialogue { Name = "Prologue" };
-            for (int i = 0; i < 10; i++)
+            // Nine dialogues and nine characters, one for each character button and each of the
+            // selector's dialogue entries; dialogue i has i + 2 options.
+            List<Actor> actors = new List<Actor>();
+            for (int d = 0; d < 9; d++)
             {
-                dialogue.Options.Add(new DialogueOption { Name = "Option " + i, IsEnabled = i % 3 == 0 });
+                Dialogue dialogue = new Dialogue { Name = "Dialogue " + d };
+                for (int i = 0; i < d + 2; i++)
+                {
+                    dialogue.Options.Add(new DialogueOption { Name = "Option " + i, IsEnabled = i % 3 == 0 });
+                }
+                data.Dialogues.Add(dialogue);
+                actors.Add(MakeActor(d == 0 ? "Edge" : "Button" + d, d * 20));
             }
-            data.Dialogues.Add(dialogue);
-            data.Dialogues.Add(new Dialogue { Name = "Empty" });
             data.Quests.Add(new QuestEntry { Name = "First", State = Quest.NA });
             data.Quests.Add(new QuestEntry { Name = "Second", State = Quest.Active });
             data.Quests.Add(new QuestEntry { Name = "Third", State = Quest.Complete });
-            return WriteSave(reward, data, new List<Actor> { MakeActor("Edge", 1), MakeActor("Wisp", 20) });
+            return WriteSave(reward, data, actors);
         }
 
         [Fact]
@@ -82,16 +88,17 @@ namespace App.Resources.Tests
 
             Assert.Equal(new[] { "12", "-3", "4000000000", "0" }, new[] { save.Item1.Hate, save.Item1.Conscious, save.Item1.Memory, save.Item1.Skill });
             Assert.Equal(new[] { "Slime", "Wyrm" }, save.Item2.Enemies);
-            Assert.Equal(10, save.Item2.Dialogues[0].Options.Count);
-            Assert.Equal(new[] { true, false, false, true, false, false, true, false, false, true }, save.Item2.Dialogues[0].Options.ConvertAll(o => o.IsEnabled));
-            Assert.Empty(save.Item2.Dialogues[1].Options);
+            Assert.Equal(9, save.Item2.Dialogues.Count);
+            Assert.Equal(2, save.Item2.Dialogues[0].Options.Count);
+            Assert.Equal(new[] { true, false, false, true, false, false, true, false, false, true }, save.Item2.Dialogues[8].Options.ConvertAll(o => o.IsEnabled));
             Assert.Equal(new[] { Quest.NA, Quest.Active, Quest.Complete }, save.Item2.Quests.ConvertAll(q => q.State));
-            Actor wisp = save.Item3[1];
-            Assert.Equal("Wisp", wisp.Name);
-            Assert.Equal("140", wisp.Value1);
-            Assert.Equal(new[] { 22, 23, 24, 25, 26, 27, 28, 29, 30, 31, 32, 33, 34, -20 }, new[] { wisp.Value2, wisp.Value3, wisp.Value4, wisp.Value5, wisp.Value6, wisp.Value7, wisp.Value8, wisp.Value9, wisp.Value10, wisp.Value11, wisp.Value12, wisp.Value13, wisp.Value14, wisp.Value15 });
-            Assert.Equal("Wisp dash", wisp.Skills[1].Name);
-            Assert.Equal("Wisp calm", wisp.Statuses[0].Name);
+            Assert.Equal(9, save.Item3.Count);
+            Actor second = save.Item3[1];
+            Assert.Equal("Button1", second.Name);
+            Assert.Equal("140", second.Value1);
+            Assert.Equal(new[] { 22, 23, 24, 25, 26, 27, 28, 29, 30, 31, 32, 33, 34, -20 }, new[] { second.Value2, second.Value3, second.Value4, second.Value5, second.Value6, second.Value7, second.Value8, second.Value9, second.Value10, second.Value11, second.Value12, second.Value13, second.Value14, second.Value15 });
+            Assert.Equal("Button1 dash", second.Skills[1].Name);
+            Assert.Equal("Button1 calm", second.Statuses[0].Name);
             // Written again, the file is the same byte for byte: nothing was lost on the way.
             Assert.Equal(bytes, WriteSave(save.Item1, save.Item2, save.Item3));
         }
@@ -109,12 +116,14 @@ namespace App.Resources.Tests
             using (BinaryWriter writer = new BinaryWriter(stream))
             {
                 dialogue.Write(writer);
+                new Dialogue { Name = "e" }.Write(writer);
                 writer.Flush();
                 bytes = stream.ToArray();
             }
 
-            // Name (2 bytes), count (4), ten names (2 each), then two flag bytes.
-            Assert.Equal(2 + 4 + 20 + 2, bytes.Length);
+            // Name (2 bytes), count (4), ten names (2 each), then two flag bytes; a dialogue
+            // with no options has no flag byte.
+            Assert.Equal(2 + 4 + 20 + 2 + 2 + 4, bytes.Length);
             Assert.Equal((byte)(BitData.First | BitData.Third), bytes[26]);
             Assert.Equal((byte)BitData.Second, bytes[27]);
         }
