@@ -91,10 +91,11 @@ namespace App.Resources
 		{
 			// Frames are taken on a 112 px horizontal and 16 px vertical stride, each 72x72, then
 			// trimmed by 4 px on every side to 64x64. For x = 2, y = 1 the outer crop is (224, 16,
-			// 72, 72) and the kept image covers pixels 228–291 across and 20–83 down.
+			// 72, 72) and the kept image covers pixels 228–291 across and 20–83 down. Only the
+			// frames whose 72x72 crop lies inside the sheet are taken, none on a sheet under 72 px.
 			BitmapImage spriteSheet = new BitmapImage(new Uri(String.Concat(filePath, ".png"), UriKind.Relative));
-			Int32 xLen = (Int32)spriteSheet.PixelWidth / 9;
-			Int32 yLen = (Int32)spriteSheet.PixelHeight / 4;
+			Int32 xLen = ((Int32)spriteSheet.PixelWidth - 72 + 112) / 112;
+			Int32 yLen = ((Int32)spriteSheet.PixelHeight - 72 + 16) / 16;
 
 			for (Int32 y = 0; y < yLen; y += 1)
 			{
