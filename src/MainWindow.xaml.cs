@@ -398,7 +398,7 @@ namespace App.Resources
 					if (!loadBgWorker.IsBusy)
 					{
 						// The session is cleared and IsStatusActive turned off before the worker
-						// starts. BGWCompleted turns it back on.
+						// starts. BGWCompleted turns it back on once the load has succeeded.
 						AppState.IsStatusActive = false;
 						ResetSession();
 						ProgressState.Load.Value = 0.0;
@@ -861,9 +861,16 @@ namespace App.Resources
 
 		private static void BGWCompleted(Object o, RunWorkerCompletedEventArgs args)
 		{
-			// Sets IsStatusActive without looking at args, so it also becomes true after a load
-			// that ended with an error or was cancelled.
-			AppState.IsStatusActive = true;
+			// A load that failed or was cancelled leaves IsStatusActive off, as LoadFile set it, so
+			// nothing of it is applied and Save stays disabled.
+			if (args.Error != null)
+			{
+				MessageBox.Show(args.Error.Message, String.Concat(AppState.Version, " - Load"), MessageBoxButton.OK, MessageBoxImage.Error);
+			}
+			else if (!args.Cancelled)
+			{
+				AppState.IsStatusActive = true;
+			}
 		}
 
 		private void BGWDO2(Object o, DoWorkEventArgs args)
