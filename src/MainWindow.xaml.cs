@@ -880,6 +880,12 @@ namespace App.Resources
 
 		private static void BGWCompleted2(Object o, RunWorkerCompletedEventArgs args)
 		{
+			// A save that failed shows its error, not the success message that IsRunning raises.
+			if (args.Error != null)
+			{
+				MessageBox.Show(args.Error.Message, String.Concat(AppState.Version, " - Save"), MessageBoxButton.OK, MessageBoxImage.Error);
+				return;
+			}
 			AppState.IsRunning = false;
 		}
 
