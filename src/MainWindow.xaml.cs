@@ -465,6 +465,12 @@ namespace App.Resources
 
 		private void Button_Save(Object sender, RoutedEventArgs e)
 		{
+			// A click while a save runs is ignored: RunWorkerAsync throws
+			// InvalidOperationException on a busy worker, and the running save keeps its gauge.
+			if (saveBgWorker.IsBusy)
+			{
+				return;
+			}
 			ProgressState.Reset(0.0);
 			ProgressState.Save.Value = 0.0;
 			saveBgWorker.RunWorkerAsync();
