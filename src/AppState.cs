@@ -29,7 +29,7 @@ namespace App.Resources
             do
             {
                previous = current;
-               current = System.Threading.Interlocked.CompareExchange<StatusChangedHandler>(ref AppState.statusChanged, (StatusChangedHandler)DelegateCombiner.Combine(previous, value), previous);
+               current = System.Threading.Interlocked.CompareExchange<StatusChangedHandler>(ref AppState.statusChanged, (StatusChangedHandler)System.Delegate.Combine(previous, value), previous);
             }
             while ((object)current != (object)previous);
          }
@@ -42,7 +42,7 @@ namespace App.Resources
             do
             {
                previous = current;
-               current = System.Threading.Interlocked.CompareExchange<StatusChangedHandler>(ref AppState.statusChanged, (StatusChangedHandler)DelegateRemover.Remove(previous, value), previous);
+               current = System.Threading.Interlocked.CompareExchange<StatusChangedHandler>(ref AppState.statusChanged, (StatusChangedHandler)System.Delegate.Remove(previous, value), previous);
             }
             while ((object)current != (object)previous);
          }
@@ -58,7 +58,7 @@ namespace App.Resources
             do
             {
                previous = current;
-               current = System.Threading.Interlocked.CompareExchange<RunningChangedHandler>(ref AppState.runningChanged, (RunningChangedHandler)DelegateCombiner.Combine(previous, value), previous);
+               current = System.Threading.Interlocked.CompareExchange<RunningChangedHandler>(ref AppState.runningChanged, (RunningChangedHandler)System.Delegate.Combine(previous, value), previous);
             }
             while ((object)current != (object)previous);
          }
@@ -71,7 +71,7 @@ namespace App.Resources
             do
             {
                previous = current;
-               current = System.Threading.Interlocked.CompareExchange<RunningChangedHandler>(ref AppState.runningChanged, (RunningChangedHandler)DelegateRemover.Remove(previous, value), previous);
+               current = System.Threading.Interlocked.CompareExchange<RunningChangedHandler>(ref AppState.runningChanged, (RunningChangedHandler)System.Delegate.Remove(previous, value), previous);
             }
             while ((object)current != (object)previous);
          }
@@ -485,7 +485,6 @@ namespace App.Resources
          }
          set
          {
-            CobaltRidge.GetEventArgs();
             // Unlike IsRunning and IsStatusActive, this setter raises no change event. Code that
             // needs to react to a mode change cannot subscribe to it through AppState.
             AppState.viewMode = value;
@@ -551,10 +550,9 @@ namespace App.Resources
             // The field is written before the event is raised, so handlers that read IsRunning see
             // the new value. The event fires on every set, even when the value does not change.
             AppState.isRunning = value;
-            System.EventArgs args = CobaltRidge.GetEventArgs();
             // The current invocation list is read once and passed along. A subscriber added or
             // removed during the raise does not affect this notification.
-            EagerRidge.Raise(AppState.runningChanged, value, args);
+            AppState.runningChanged?.Invoke(value, System.EventArgs.Empty);
          }
       }
 
@@ -571,8 +569,7 @@ namespace App.Resources
             // Written before raising for the same reason as IsRunning. This setter also raises on
             // every assignment, including one with an unchanged value.
             AppState.isStatusActive = value;
-            System.EventArgs args = CobaltRidge.GetEventArgs();
-            GoldenRidge.Raise(AppState.statusChanged, value, args);
+            AppState.statusChanged?.Invoke(value, System.EventArgs.Empty);
          }
       }
 
@@ -798,21 +795,21 @@ namespace App.Resources
          // follows for viewMode, so these two keys also belong to the same contiguous layout.
          AppState.tailLabels = BuildTable(3104,
             21839, 21872, 21899, 8187, 21926, 21969, 21998, 8187);
-         AppState.thumbnails = BitmapFactory.CreateList();
-         AppState.previews = BitmapFactory.CreateList();
-         AppState.icons = BitmapFactory.CreateList();
+         AppState.thumbnails = new System.Collections.Generic.List<System.Windows.Media.Imaging.BitmapSource>();
+         AppState.previews = new System.Collections.Generic.List<System.Windows.Media.Imaging.BitmapSource>();
+         AppState.icons = new System.Collections.Generic.List<System.Windows.Media.Imaging.BitmapSource>();
          AppState.sessionState = new BackgroundLoader();
          AppState.userSettings = new BackgroundSaver();
          // Any non-zero constant counts as true.
          AppState.isFlagSet = Constants.Get(3140) != 0;
-         AppState.random = RandomSource.Create();
-         AppState.startTime = Clock.Now();
+         AppState.random = new System.Random();
+         AppState.startTime = System.DateTime.Now;
          // A C# enum cast does not check the value against the defined members. A constant outside
          // ScreenMode's range is stored as is.
          AppState.viewMode = (ScreenMode)Constants.Get(3144);
          AppState.commandHub = new Reward();
          AppState.imageCache = new SaveData();
-         AppState.pageItems = PageItemFactory.CreateList();
+         AppState.pageItems = new System.Collections.Generic.List<Actor>();
       }
    }
 }
