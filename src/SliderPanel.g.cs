@@ -238,7 +238,7 @@ namespace App.Resources {
             if (!KeyLookup.TryGet(sliderIndexes, key, ref index)) {
                 return;
             }
-            var item = IvoryZephyr.GetAt(AppState.PageItems, (int)IndexResolver.Resolve(this));
+            var item = AppState.PageItems[(int)IndexResolver.Resolve(this)];
             var value = ValueBoxer.Convert(DuskAnchor.GetValue(slider));
             switch (index) {
             case 0:

@@ -120,7 +120,7 @@ namespace App.Resources {
         private int setChar = Constants.Get(6216);
         
         public StatePanel() {
-            BriskDelta.Initialize(this);
+            InitializeComponent();
         }
         
         public bool IsOpen {
@@ -161,7 +161,7 @@ namespace App.Resources {
                 return;
             case ScreenMode.Results:
                 ResultHost.PopulateList(index);
-                Notifier.Notify(ItemLookup.Find(ResultHost.ItemList));
+                ResultHost.ItemList.Items.Refresh();
                 return;
             case ScreenMode.Hud:
                 HudHost.Clear();
@@ -184,25 +184,25 @@ namespace App.Resources {
         
         internal void UpdateValues() {
             if (lastChar != setChar) {
-                DataBinder.SetContext(SliderHost, setChar);
-                var item = IvoryZephyr.GetAt(AppState.PageItems, setChar);
-                BindingApplier.SetValue(SliderHost.ValueSlider1, TextConverter.Convert(BriskNimbus.Get(item)));
-                BindingApplier.SetValue(SliderHost.ValueSlider11, ValueConverter.Convert(KeenNimbus.Get(item)));
-                BindingApplier.SetValue(SliderHost.ValueSlider12, ValueConverter.Convert(KeenMesa.Get(item)));
-                BindingApplier.SetValue(SliderHost.ValueSlider6, ValueConverter.Convert(KeenLagoon.Get(item)));
-                BindingApplier.SetValue(SliderHost.ValueSlider7, ValueConverter.Convert(KeenKestrel.Get(item)));
-                BindingApplier.SetValue(SliderHost.ValueSlider4, ValueConverter.Convert(KeenPylon.Get(item)));
-                BindingApplier.SetValue(SliderHost.ValueSlider5, ValueConverter.Convert(KeenOrbit.Get(item)));
-                BindingApplier.SetValue(SliderHost.ValueSlider8, ValueConverter.Convert(KeenJuniper.Get(item)));
-                BindingApplier.SetValue(SliderHost.ValueSlider13, ValueConverter.Convert(KeenInlet.Get(item)));
-                BindingApplier.SetValue(SliderHost.ValueSlider9, ValueConverter.Convert(KeenFalcon.Get(item)));
-                BindingApplier.SetValue(SliderHost.ValueSlider10, ValueConverter.Convert(KeenGlade.Get(item)));
-                BindingApplier.SetValue(SliderHost.ValueSlider14, ValueConverter.Convert(KeenHarbor.Get(item)));
-                BindingApplier.SetValue(SliderHost.ValueSlider2, ValueConverter.Convert(KeenEmber.Get(item)));
-                BindingApplier.SetValue(SliderHost.ValueSlider3, ValueConverter.Convert(KeenDelta.Get(item)));
-                BindingApplier.SetValue(SliderHost.ValueSlider15, ValueConverter.Convert(NameConverter.Get(item)));
+                SliderHost.DataContext = setChar;
+                var item = AppState.PageItems[setChar];
+                SliderHost.ValueSlider1.Value = decimal.Parse(item.Value1, System.Globalization.CultureInfo.InvariantCulture);
+                SliderHost.ValueSlider11.Value = item.Value11;
+                SliderHost.ValueSlider12.Value = item.Value12;
+                SliderHost.ValueSlider6.Value = item.Value6;
+                SliderHost.ValueSlider7.Value = item.Value7;
+                SliderHost.ValueSlider4.Value = item.Value4;
+                SliderHost.ValueSlider5.Value = item.Value5;
+                SliderHost.ValueSlider8.Value = item.Value8;
+                SliderHost.ValueSlider13.Value = item.Value13;
+                SliderHost.ValueSlider9.Value = item.Value9;
+                SliderHost.ValueSlider10.Value = item.Value10;
+                SliderHost.ValueSlider14.Value = item.Value14;
+                SliderHost.ValueSlider2.Value = item.Value2;
+                SliderHost.ValueSlider3.Value = item.Value3;
+                SliderHost.ValueSlider15.Value = item.Value15;
                 lastChar = setChar;
-                DataBinder.SetContext(SliderHost, lastChar);
+                SliderHost.DataContext = lastChar;
             }
         }
         
@@ -212,34 +212,34 @@ namespace App.Resources {
         
         private void ApplyVisibility() {
             RefreshActiveView();
-            VisibilitySetter.Set(StandbyHost, VisibilityFor(Constants.Get(6040), Constants.Get(6048), Constants.Get(6044)));
-            VisibilitySetter.Set(SliderHost, VisibilityFor(Constants.Get(6052), Constants.Get(6060), Constants.Get(6056)));
-            VisibilitySetter.Set(ConnectHost, VisibilityFor(Constants.Get(6064), Constants.Get(6072), Constants.Get(6068)));
-            VisibilitySetter.Set(ResultHost, VisibilityFor(Constants.Get(6076), Constants.Get(6084), Constants.Get(6080)));
-            VisibilitySetter.Set(ErrorHost, VisibilityFor(Constants.Get(6088), Constants.Get(6096), Constants.Get(6092)));
-            VisibilitySetter.Set(MenuHost, VisibilityFor(Constants.Get(6100), Constants.Get(6108), Constants.Get(6104)));
-            VisibilitySetter.Set(HudHost, VisibilityFor(Constants.Get(6112), Constants.Get(6120), Constants.Get(6116)));
-            VisibilitySetter.Set(OverlayHost, VisibilityFor(Constants.Get(6124), Constants.Get(6132), Constants.Get(6128)));
-            VisibilitySetter.Set(LeftTile, VisibilityFor(Constants.Get(6136), Constants.Get(6144), Constants.Get(6140)));
-            VisibilitySetter.Set(RightTile, VisibilityFor(Constants.Get(6148), Constants.Get(6156), Constants.Get(6152)));
-            VisibilitySetter.Set(TopTile, VisibilityFor(Constants.Get(6160), Constants.Get(6168), Constants.Get(6164)));
-            VisibilitySetter.Set(BottomTile, VisibilityFor(Constants.Get(6172), Constants.Get(6180), Constants.Get(6176)));
+            StandbyHost.Visibility = VisibilityFor(Constants.Get(6040), Constants.Get(6048), Constants.Get(6044));
+            SliderHost.Visibility = VisibilityFor(Constants.Get(6052), Constants.Get(6060), Constants.Get(6056));
+            ConnectHost.Visibility = VisibilityFor(Constants.Get(6064), Constants.Get(6072), Constants.Get(6068));
+            ResultHost.Visibility = VisibilityFor(Constants.Get(6076), Constants.Get(6084), Constants.Get(6080));
+            ErrorHost.Visibility = VisibilityFor(Constants.Get(6088), Constants.Get(6096), Constants.Get(6092));
+            MenuHost.Visibility = VisibilityFor(Constants.Get(6100), Constants.Get(6108), Constants.Get(6104));
+            HudHost.Visibility = VisibilityFor(Constants.Get(6112), Constants.Get(6120), Constants.Get(6116));
+            OverlayHost.Visibility = VisibilityFor(Constants.Get(6124), Constants.Get(6132), Constants.Get(6128));
+            LeftTile.Visibility = VisibilityFor(Constants.Get(6136), Constants.Get(6144), Constants.Get(6140));
+            RightTile.Visibility = VisibilityFor(Constants.Get(6148), Constants.Get(6156), Constants.Get(6152));
+            TopTile.Visibility = VisibilityFor(Constants.Get(6160), Constants.Get(6168), Constants.Get(6164));
+            BottomTile.Visibility = VisibilityFor(Constants.Get(6172), Constants.Get(6180), Constants.Get(6176));
         }
         
         internal void PlayOpen() {
             if (AppState.ViewMode != ScreenMode.None) {
                 ApplyVisibility();
-                if (!ControlLoadState.IsOpen(this) && lastMode != AppState.ViewMode) {
-                    System.Windows.Media.Animation.Storyboard storyboard = ResourceFinder.Find(this, StringTable.Get(28440)) as System.Windows.Media.Animation.Storyboard;
-                    StoryboardRunner.Begin(this, storyboard);
+                if (!IsOpen && lastMode != AppState.ViewMode) {
+                    System.Windows.Media.Animation.Storyboard storyboard = FindResource(StringTable.Get(28440)) as System.Windows.Media.Animation.Storyboard;
+                    storyboard.Begin(this);
                 }
             }
         }
         
         internal void PlayClose() {
-            if (ControlLoadState.IsOpen(this)) {
-                System.Windows.Media.Animation.Storyboard storyboard = ResourceFinder.Find(this, StringTable.Get(28459)) as System.Windows.Media.Animation.Storyboard;
-                StoryboardRunner.Begin(this, storyboard);
+            if (IsOpen) {
+                System.Windows.Media.Animation.Storyboard storyboard = FindResource(StringTable.Get(28459)) as System.Windows.Media.Animation.Storyboard;
+                storyboard.Begin(this);
             }
         }
         
@@ -248,9 +248,9 @@ namespace App.Resources {
                 return;
             }
             if (lastMode != AppState.ViewMode) {
-                if (ControlLoadState.IsOpen(this)) {
-                    System.Windows.Media.Animation.Storyboard storyboard = ResourceFinder.Find(this, StringTable.Get(28480)) as System.Windows.Media.Animation.Storyboard;
-                    StoryboardRunner.Begin(this, storyboard);
+                if (IsOpen) {
+                    System.Windows.Media.Animation.Storyboard storyboard = FindResource(StringTable.Get(28480)) as System.Windows.Media.Animation.Storyboard;
+                    storyboard.Begin(this);
                     return;
                 }
                 PlayOpen();
@@ -261,17 +261,17 @@ namespace App.Resources {
         }
         
         private void Open_Completed(object sender, System.EventArgs e) {
-            OpenStateSetter.SetOpen(this, Constants.Get(6184) != 0);
+            IsOpen = Constants.Get(6184) != 0;
             lastMode = AppState.ViewMode;
         }
         
         private void Close_Completed(object sender, System.EventArgs e) {
-            OpenStateSetter.SetOpen(this, Constants.Get(6188) != 0);
+            IsOpen = Constants.Get(6188) != 0;
         }
         
         private void Switch_Completed(object sender, System.EventArgs e) {
             if (AppState.ViewMode != ScreenMode.None && lastMode != AppState.ViewMode) {
-                OpenStateSetter.SetOpen(this, Constants.Get(6192) != 0);
+                IsOpen = Constants.Get(6192) != 0;
                 PlayOpen();
             }
         }
@@ -296,7 +296,7 @@ namespace App.Resources {
         [System.Diagnostics.DebuggerNonUserCode()]
         [System.CodeDom.Compiler.GeneratedCodeAttribute("PresentationBuildTasks", "4.0.0.0")]
         internal System.Delegate CreateHandler(System.Type delegateType, string handler) {
-            return DelegateFactory.Create(delegateType, this, handler);
+            return System.Delegate.CreateDelegate(delegateType, this, handler);
         }
         
         [System.Diagnostics.DebuggerNonUserCode()]

@@ -44,7 +44,7 @@ namespace App.Resources.Tests
                 { "RightTile", ScreenMode.RightTiles }, { "TopTile", ScreenMode.TopTiles }, { "BottomTile", ScreenMode.BottomTiles }
             };
             // VisibilityFor(mode, shown, hidden); Visibility.Visible is 0, Visibility.Collapsed 2.
-            MatchCollection hosts = Regex.Matches(Source("StatePanel.g.cs"), @"VisibilitySetter\.Set\((\w+), VisibilityFor\(Constants\.Get\((\d+)\), Constants\.Get\((\d+)\), Constants\.Get\((\d+)\)\)\)");
+            MatchCollection hosts = Regex.Matches(Source("StatePanel.g.cs"), @"(\w+)\.Visibility = VisibilityFor\(Constants\.Get\((\d+)\), Constants\.Get\((\d+)\), Constants\.Get\((\d+)\)\)");
             Assert.Equal(expected.Count, hosts.Count);
             foreach (Match host in hosts)
             {
@@ -58,7 +58,7 @@ namespace App.Resources.Tests
         public void EachSliderEditIsStoredWhereItsValueIsRead()
         {
             // Slider n's Tag (F1.xaml) is a key that SliderPanel maps, through a constant, to the
-            // setter it calls; StatePanel.UpdateValues names the getter that fills slider n.
+            // setter it calls; StatePanel.UpdateValues fills slider n from the value it reads.
             Dictionary<int, string> tags = Regex.Matches(Source("F1.xaml"), @"x:Name=""ValueSlider(\d+)"" Tag=""(\d+)""")
                 .ToDictionary(m => int.Parse(m.Groups[1].Value), m => m.Groups[2].Value);
             string sliderPanel = Source("SliderPanel.g.cs");
@@ -66,10 +66,8 @@ namespace App.Resources.Tests
                 .ToDictionary(m => m.Groups[1].Value, m => int.Parse(m.Groups[2].Value));
             Dictionary<int, string> setters = Regex.Matches(sliderPanel, @"case (\d+):\s*(\w+)\.Set")
                 .ToDictionary(m => int.Parse(m.Groups[1].Value), m => m.Groups[2].Value);
-            Dictionary<int, string> getters = Regex.Matches(Source("StatePanel.g.cs"), @"SliderHost\.ValueSlider(\d+), \w+\.Convert\((\w+)\.Get")
+            Dictionary<int, string> reads = Regex.Matches(Source("StatePanel.g.cs"), @"SliderHost\.ValueSlider(\d+)\.Value = [^;]*?item\.(Value\d+)")
                 .ToDictionary(m => int.Parse(m.Groups[1].Value), m => m.Groups[2].Value);
-            Dictionary<string, string> reads = Regex.Matches(Source("StatePanelHelpers.cs"), @"class (\w+)\s*\{[^}]*?return item\.(Value\d+);")
-                .ToDictionary(m => m.Groups[1].Value, m => m.Groups[2].Value);
             Dictionary<string, string> writes = Regex.Matches(Source("SliderPanelHelpers.cs"), @"class (\w+)\s*\{[^}]*?item\.(Value\d+) =")
                 .ToDictionary(m => m.Groups[1].Value, m => m.Groups[2].Value);
 
@@ -77,7 +75,7 @@ namespace App.Resources.Tests
             for (int n = 1; n <= 15; n++)
             {
                 string setter = setters[Constants.Get(indexKeys[tags[n]])];
-                Assert.Equal("Value" + n, reads[getters[n]]);
+                Assert.Equal("Value" + n, reads[n]);
                 Assert.Equal("Value" + n, writes[setter]);
             }
         }

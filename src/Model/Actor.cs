@@ -5,7 +5,7 @@ namespace App.Resources
 
    /// <summary>
    /// One character of a save file: a name, fifteen values and four lists. Value 1 is held as
-   /// text, the number that StatePanel's TextConverter parses; values 2 to 15 are Int32.
+   /// text, the number that StatePanel.UpdateValues parses; values 2 to 15 are Int32.
    /// </summary>
    internal sealed class Actor
    {
