@@ -211,80 +211,80 @@ namespace App.Resources {
         
         private void ValueChanged(object sender, System.Windows.RoutedPropertyChangedEventArgs<decimal> e) {
             DecimalUpDown slider = sender as DecimalUpDown;
-            string key = SliderKeyResolver.Resolve(slider);
+            string key = slider.Tag as string;
             if (key == null) {
                 return;
             }
             if (sliderIndexes == null) {
-                System.Collections.Generic.Dictionary<string, int> indexes = DictionaryFactory.Create(Constants.Get(6220));
-                DictionaryAdder.Add(indexes, StringTable.Get(28600), Constants.Get(6224));
-                DictionaryAdder.Add(indexes, StringTable.Get(28607), Constants.Get(6228));
-                DictionaryAdder.Add(indexes, StringTable.Get(28618), Constants.Get(6232));
-                DictionaryAdder.Add(indexes, StringTable.Get(28629), Constants.Get(6236));
-                DictionaryAdder.Add(indexes, StringTable.Get(28634), Constants.Get(6240));
-                DictionaryAdder.Add(indexes, StringTable.Get(28639), Constants.Get(6244));
-                DictionaryAdder.Add(indexes, StringTable.Get(28658), Constants.Get(6248));
-                DictionaryAdder.Add(indexes, StringTable.Get(28677), Constants.Get(6252));
-                DictionaryAdder.Add(indexes, StringTable.Get(28684), Constants.Get(6256));
-                DictionaryAdder.Add(indexes, StringTable.Get(28691), Constants.Get(6260));
-                DictionaryAdder.Add(indexes, StringTable.Get(28698), Constants.Get(6264));
-                DictionaryAdder.Add(indexes, StringTable.Get(28703), Constants.Get(6268));
-                DictionaryAdder.Add(indexes, StringTable.Get(28708), Constants.Get(6272));
-                DictionaryAdder.Add(indexes, StringTable.Get(28715), Constants.Get(6276));
-                DictionaryAdder.Add(indexes, StringTable.Get(28722), Constants.Get(6280));
+                System.Collections.Generic.Dictionary<string, int> indexes = new System.Collections.Generic.Dictionary<string, int>(Constants.Get(6220));
+                indexes.Add(StringTable.Get(28600), Constants.Get(6224));
+                indexes.Add(StringTable.Get(28607), Constants.Get(6228));
+                indexes.Add(StringTable.Get(28618), Constants.Get(6232));
+                indexes.Add(StringTable.Get(28629), Constants.Get(6236));
+                indexes.Add(StringTable.Get(28634), Constants.Get(6240));
+                indexes.Add(StringTable.Get(28639), Constants.Get(6244));
+                indexes.Add(StringTable.Get(28658), Constants.Get(6248));
+                indexes.Add(StringTable.Get(28677), Constants.Get(6252));
+                indexes.Add(StringTable.Get(28684), Constants.Get(6256));
+                indexes.Add(StringTable.Get(28691), Constants.Get(6260));
+                indexes.Add(StringTable.Get(28698), Constants.Get(6264));
+                indexes.Add(StringTable.Get(28703), Constants.Get(6268));
+                indexes.Add(StringTable.Get(28708), Constants.Get(6272));
+                indexes.Add(StringTable.Get(28715), Constants.Get(6276));
+                indexes.Add(StringTable.Get(28722), Constants.Get(6280));
                 sliderIndexes = indexes;
             }
             int index = 0;
-            if (!KeyLookup.TryGet(sliderIndexes, key, ref index)) {
+            if (!sliderIndexes.TryGetValue(key, out index)) {
                 return;
             }
-            var item = AppState.PageItems[(int)IndexResolver.Resolve(this)];
-            var value = ValueBoxer.Convert(DuskAnchor.GetValue(slider));
+            var item = AppState.PageItems[(int)DataContext];
+            var value = slider.Value;
             switch (index) {
             case 0:
-                HollowSummit.Set(item, value);
+                item.Value1 = System.Convert.ToString(value, System.Globalization.CultureInfo.InvariantCulture);
                 return;
             case 1:
-                GoldenInlet.Set(item, value);
+                item.Value2 = System.Convert.ToInt32(value);
                 return;
             case 2:
-                GoldenHarbor.Set(item, value);
+                item.Value3 = System.Convert.ToInt32(value);
                 return;
             case 3:
-                HollowRidge.Set(item, value);
+                item.Value4 = System.Convert.ToInt32(value);
                 return;
             case 4:
-                HollowQuill.Set(item, value);
+                item.Value5 = System.Convert.ToInt32(value);
                 return;
             case 5:
-                BriskLagoon.Set(item, value);
+                item.Value6 = System.Convert.ToInt32(value);
                 return;
             case 6:
-                GoldenOrbit.Set(item, value);
+                item.Value7 = System.Convert.ToInt32(value);
                 return;
             case 7:
-                GoldenNimbus.Set(item, value);
+                item.Value8 = System.Convert.ToInt32(value);
                 return;
             case 8:
-                GoldenJuniper.Set(item, value);
+                item.Value9 = System.Convert.ToInt32(value);
                 return;
             case 9:
-                GoldenKestrel.Set(item, value);
+                item.Value10 = System.Convert.ToInt32(value);
                 return;
             case 10:
-                HollowPylon.Set(item, value);
+                item.Value11 = System.Convert.ToInt32(value);
                 return;
             case 11:
-                HollowOrbit.Set(item, value);
+                item.Value12 = System.Convert.ToInt32(value);
                 return;
             case 12:
-                GoldenMesa.Set(item, value);
+                item.Value13 = System.Convert.ToInt32(value);
                 return;
             case 13:
-                GoldenLagoon.Set(item, value);
+                item.Value14 = System.Convert.ToInt32(value);
                 return;
             case 14:
-                HollowTundra.Set(item, value);
+                item.Value15 = System.Convert.ToInt32(value);
                 return;
             default:
                 return;
@@ -311,7 +311,7 @@ namespace App.Resources {
         [System.Diagnostics.DebuggerNonUserCode()]
         [System.CodeDom.Compiler.GeneratedCodeAttribute("PresentationBuildTasks", "4.0.0.0")]
         internal System.Delegate CreateHandler(System.Type delegateType, string handler) {
-            return DelegateFactory.Create(delegateType, this, handler);
+            return System.Delegate.CreateDelegate(delegateType, this, handler);
         }
         
         [System.Diagnostics.DebuggerNonUserCode()]

@@ -58,25 +58,23 @@ namespace App.Resources.Tests
         public void EachSliderEditIsStoredWhereItsValueIsRead()
         {
             // Slider n's Tag (F1.xaml) is a key that SliderPanel maps, through a constant, to the
-            // setter it calls; StatePanel.UpdateValues fills slider n from the value it reads.
+            // case that stores its value; StatePanel.UpdateValues fills slider n from the value it
+            // reads.
             Dictionary<int, string> tags = Regex.Matches(Source("F1.xaml"), @"x:Name=""ValueSlider(\d+)"" Tag=""(\d+)""")
                 .ToDictionary(m => int.Parse(m.Groups[1].Value), m => m.Groups[2].Value);
             string sliderPanel = Source("SliderPanel.g.cs");
             Dictionary<string, int> indexKeys = Regex.Matches(sliderPanel, @"StringTable\.Get\((\d+)\), Constants\.Get\((\d+)\)")
                 .ToDictionary(m => m.Groups[1].Value, m => int.Parse(m.Groups[2].Value));
-            Dictionary<int, string> setters = Regex.Matches(sliderPanel, @"case (\d+):\s*(\w+)\.Set")
+            Dictionary<int, string> writes = Regex.Matches(sliderPanel, @"case (\d+):\s*item\.(Value\d+) =")
                 .ToDictionary(m => int.Parse(m.Groups[1].Value), m => m.Groups[2].Value);
             Dictionary<int, string> reads = Regex.Matches(Source("StatePanel.g.cs"), @"SliderHost\.ValueSlider(\d+)\.Value = [^;]*?item\.(Value\d+)")
                 .ToDictionary(m => int.Parse(m.Groups[1].Value), m => m.Groups[2].Value);
-            Dictionary<string, string> writes = Regex.Matches(Source("SliderPanelHelpers.cs"), @"class (\w+)\s*\{[^}]*?item\.(Value\d+) =")
-                .ToDictionary(m => m.Groups[1].Value, m => m.Groups[2].Value);
 
             Assert.Equal(Constants.Get(6220), tags.Count);
             for (int n = 1; n <= 15; n++)
             {
-                string setter = setters[Constants.Get(indexKeys[tags[n]])];
                 Assert.Equal("Value" + n, reads[n]);
-                Assert.Equal("Value" + n, writes[setter]);
+                Assert.Equal("Value" + n, writes[Constants.Get(indexKeys[tags[n]])]);
             }
         }
     }
