@@ -435,47 +435,47 @@ namespace App.Resources
 
       private static System.Collections.Generic.List<System.Windows.Media.Imaging.BitmapSource> icons;
 
-      internal static System.Collections.Generic.List<Actor> PageItems
+      internal static System.Collections.Generic.List<Actor> Actors
       {
          get
          {
-            return AppState.pageItems;
+            return AppState.actors;
          }
          set
          {
-            AppState.pageItems = value;
+            AppState.actors = value;
          }
       }
 
-      private static System.Collections.Generic.List<Actor> pageItems;
+      private static System.Collections.Generic.List<Actor> actors;
 
-      internal static SaveData ImageCache
+      internal static SaveData SaveData
       {
          get
          {
-            return AppState.imageCache;
+            return AppState.saveData;
          }
          set
          {
-            AppState.imageCache = value;
+            AppState.saveData = value;
          }
       }
 
-      private static SaveData imageCache;
+      private static SaveData saveData;
 
-      internal static Reward CommandHub
+      internal static Reward Reward
       {
          get
          {
-            return AppState.commandHub;
+            return AppState.reward;
          }
          set
          {
-            AppState.commandHub = value;
+            AppState.reward = value;
          }
       }
 
-      private static Reward commandHub;
+      private static Reward reward;
 
       internal static ScreenMode ViewMode
       {
@@ -575,9 +575,9 @@ namespace App.Resources
 
       private static bool isStatusActive;
 
-      private static BackgroundSaver userSettings;
+      private static BackgroundSaver saver;
 
-      private static BackgroundLoader sessionState;
+      private static BackgroundLoader loader;
 
       private static string fileName;
 
@@ -585,27 +585,27 @@ namespace App.Resources
 
       private static byte[] fileBuffer;
 
-      internal static BackgroundLoader SessionState
+      internal static BackgroundLoader Loader
       {
          get
          {
-            return AppState.sessionState;
+            return AppState.loader;
          }
          set
          {
-            AppState.sessionState = value;
+            AppState.loader = value;
          }
       }
 
-      internal static BackgroundSaver UserSettings
+      internal static BackgroundSaver Saver
       {
          get
          {
-            return AppState.userSettings;
+            return AppState.saver;
          }
          set
          {
-            AppState.userSettings = value;
+            AppState.saver = value;
          }
       }
 
@@ -798,8 +798,8 @@ namespace App.Resources
          AppState.thumbnails = new System.Collections.Generic.List<System.Windows.Media.Imaging.BitmapSource>();
          AppState.previews = new System.Collections.Generic.List<System.Windows.Media.Imaging.BitmapSource>();
          AppState.icons = new System.Collections.Generic.List<System.Windows.Media.Imaging.BitmapSource>();
-         AppState.sessionState = new BackgroundLoader();
-         AppState.userSettings = new BackgroundSaver();
+         AppState.loader = new BackgroundLoader();
+         AppState.saver = new BackgroundSaver();
          // Any non-zero constant counts as true.
          AppState.isFlagSet = Constants.Get(3140) != 0;
          AppState.random = new System.Random();
@@ -807,9 +807,9 @@ namespace App.Resources
          // A C# enum cast does not check the value against the defined members. A constant outside
          // ScreenMode's range is stored as is.
          AppState.viewMode = (ScreenMode)Constants.Get(3144);
-         AppState.commandHub = new Reward();
-         AppState.imageCache = new SaveData();
-         AppState.pageItems = new System.Collections.Generic.List<Actor>();
+         AppState.reward = new Reward();
+         AppState.saveData = new SaveData();
+         AppState.actors = new System.Collections.Generic.List<Actor>();
       }
    }
 }

@@ -11,20 +11,20 @@ namespace App.Resources
         {
             InitializeComponent();
             ItemList.Items.Clear();
-            foreach (var item in AppState.ImageCache.Enemies)
+            foreach (var item in AppState.SaveData.Enemies)
             {
                 this.ItemList.Items.Add(item);
             }
         }
 
         /// <summary>
-        /// Same fill as the constructor; call after AppState.ImageCache.Enemies changes, since the
+        /// Same fill as the constructor; call after AppState.SaveData.Enemies changes, since the
         /// list holds no binding to it.
         /// </summary>
         internal void Refresh()
         {
             this.ItemList.Items.Clear();
-            foreach (var item in AppState.ImageCache.Enemies)
+            foreach (var item in AppState.SaveData.Enemies)
             {
                 this.ItemList.Items.Add(item);
             }

@@ -16,10 +16,10 @@ namespace App.Resources
         {
             // With no dialogues the list keeps its old contents; otherwise _currentChapter must be
             // a valid dialogue index.
-            if (AppState.ImageCache.Dialogues.Count > 0)
+            if (AppState.SaveData.Dialogues.Count > 0)
             {
                 this.ItemList.Items.Clear();
-                foreach (var item in AppState.ImageCache.Dialogues[_currentChapter].Options)
+                foreach (var item in AppState.SaveData.Dialogues[_currentChapter].Options)
                 {
                     this.ItemList.Items.Add(item);
                 }

@@ -26,10 +26,10 @@ namespace App.Resources
                     // long.Parse throws on empty or non-numeric text; a throw leaves _terminal
                     // false, so a later call tries again, though earlier inputs may already be
                     // set.
-                    FirstInput.Value = long.Parse(AppState.CommandHub.Hate);
-                    SecondInput.Value = long.Parse(AppState.CommandHub.Conscious);
-                    FourthInput.Value = long.Parse(AppState.CommandHub.Memory);
-                    ThirdInput.Value = long.Parse(AppState.CommandHub.Skill);
+                    FirstInput.Value = long.Parse(AppState.Reward.Hate);
+                    SecondInput.Value = long.Parse(AppState.Reward.Conscious);
+                    FourthInput.Value = long.Parse(AppState.Reward.Memory);
+                    ThirdInput.Value = long.Parse(AppState.Reward.Skill);
 
                     _terminal = true;
                 }
@@ -47,19 +47,19 @@ namespace App.Resources
             {
                 if (numericUpDownName == "FirstInput")
                 {
-                    AppState.CommandHub.Hate = System.Convert.ToString(numericUpDown.Value);
+                    AppState.Reward.Hate = System.Convert.ToString(numericUpDown.Value);
                 }
                 else if (numericUpDownName == "SecondInput")
                 {
-                    AppState.CommandHub.Conscious = System.Convert.ToString(numericUpDown.Value);
+                    AppState.Reward.Conscious = System.Convert.ToString(numericUpDown.Value);
                 }
                 else if (numericUpDownName == "FourthInput")
                 {
-                    AppState.CommandHub.Memory = System.Convert.ToString(numericUpDown.Value);
+                    AppState.Reward.Memory = System.Convert.ToString(numericUpDown.Value);
                 }
                 else if (numericUpDownName == "ThirdInput")
                 {
-                    AppState.CommandHub.Skill = System.Convert.ToString(numericUpDown.Value);
+                    AppState.Reward.Skill = System.Convert.ToString(numericUpDown.Value);
                 }
             }
         }

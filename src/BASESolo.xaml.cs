@@ -18,12 +18,12 @@ namespace App.Resources
 
         /// <summary>
         /// Clears first, then fills from one page's Items; _currentChapter indexes
-        /// AppState.PageItems without a bounds check.
+        /// AppState.Actors without a bounds check.
         /// </summary>
         internal void PopulateList(int _currentChapter)
         {
             this.ItemList.Items.Clear();
-            foreach (var item in AppState.PageItems[_currentChapter].Items)
+            foreach (var item in AppState.Actors[_currentChapter].Items)
             {
                 this.ItemList.Items.Add(item);
             }

@@ -84,7 +84,7 @@ namespace App.Resources
         /// </summary>
         private void whiteSet(bool isAllOn)
         {
-            foreach (var item in AppState.ImageCache.Dialogues)
+            foreach (var item in AppState.SaveData.Dialogues)
             {
                 foreach (var _item0 in item.Options)
                 {
@@ -99,7 +99,7 @@ namespace App.Resources
         /// </summary>
         private void whiteSet(int _currentChapter)
         {
-            foreach (var item in AppState.ImageCache.Dialogues[_currentChapter].Options)
+            foreach (var item in AppState.SaveData.Dialogues[_currentChapter].Options)
             {
                 item.IsEnabled = false;
             }

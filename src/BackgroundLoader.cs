@@ -18,8 +18,8 @@ namespace App.Resources
       }
 
       /// <summary>
-      /// Reads AppState.FileName into FileBuffer and parses it into CommandHub, ImageCache and
-      /// PageItems. A file cut short throws EndOfStreamException, which the worker hands to its
+      /// Reads AppState.FileName into FileBuffer and parses it into Reward, SaveData and
+      /// Actors. A file cut short throws EndOfStreamException, which the worker hands to its
       /// completion handler; the parts are stored only after all of them were read.
       /// </summary>
       internal void Load(BackgroundWorker worker, DoWorkEventArgs args)
@@ -35,9 +35,9 @@ namespace App.Resources
             worker.ReportProgress(60);
             System.Collections.Generic.List<Actor> actors = Actor.ReadList(reader);
             worker.ReportProgress(80);
-            AppState.CommandHub = reward;
-            AppState.ImageCache = data;
-            AppState.PageItems = actors;
+            AppState.Reward = reward;
+            AppState.SaveData = data;
+            AppState.Actors = actors;
          }
          worker.ReportProgress(100);
       }

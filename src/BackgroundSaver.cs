@@ -9,8 +9,8 @@ namespace App.Resources
    internal sealed class BackgroundSaver
    {
       /// <summary>
-      /// Writes CommandHub, ImageCache and PageItems in the order BackgroundLoader reads them, keeps
-      /// the bytes in FileBuffer and writes them to CommandHub.FilePath.
+      /// Writes Reward, SaveData and Actors in the order BackgroundLoader reads them, keeps
+      /// the bytes in FileBuffer and writes them to Reward.FilePath.
       /// </summary>
       internal void Save(BackgroundWorker worker, DoWorkEventArgs args)
       {
@@ -18,16 +18,16 @@ namespace App.Resources
          using (MemoryStream stream = new MemoryStream())
          using (BinaryWriter writer = new BinaryWriter(stream))
          {
-            AppState.CommandHub.Write(writer);
+            AppState.Reward.Write(writer);
             worker.ReportProgress(25);
-            AppState.ImageCache.Write(writer);
+            AppState.SaveData.Write(writer);
             worker.ReportProgress(50);
-            Actor.WriteList(writer, AppState.PageItems);
+            Actor.WriteList(writer, AppState.Actors);
             worker.ReportProgress(75);
             writer.Flush();
             AppState.FileBuffer = stream.ToArray();
          }
-         File.WriteAllBytes(AppState.CommandHub.FilePath, AppState.FileBuffer);
+         File.WriteAllBytes(AppState.Reward.FilePath, AppState.FileBuffer);
          worker.ReportProgress(100);
       }
    }

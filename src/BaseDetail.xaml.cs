@@ -27,19 +27,19 @@ namespace App.Resources
             switch (this.Tag as string)
             {
                 case "装备":
-                    FillList(this.ItemList, AppState.PageItems[_currentChapter].Items);
+                    FillList(this.ItemList, AppState.Actors[_currentChapter].Items);
                     break;
                 case "技能":
-                    FillList(this.ItemList, AppState.PageItems[_currentChapter].Skills);
+                    FillList(this.ItemList, AppState.Actors[_currentChapter].Skills);
                     break;
                 case "法术":
-                    FillList(this.ItemList, AppState.PageItems[_currentChapter].Abilities);
+                    FillList(this.ItemList, AppState.Actors[_currentChapter].Abilities);
                     break;
                 case "状态":
-                    FillList(this.ItemList, AppState.PageItems[_currentChapter].Statuses);
+                    FillList(this.ItemList, AppState.Actors[_currentChapter].Statuses);
                     break;
                 default:
-                    FillList(this.ItemList, AppState.PageItems[_currentChapter].Items);
+                    FillList(this.ItemList, AppState.Actors[_currentChapter].Items);
                     break;
             }
         }

@@ -3,7 +3,7 @@ namespace App.Resources
     using System.Windows.Controls;
 
     /// <summary>
-    /// Lists the loaded characters (AppState.PageItems).
+    /// Lists the loaded characters (AppState.Actors).
     /// </summary>
     public sealed partial class HudPanel : UserControl
     {
@@ -19,7 +19,7 @@ namespace App.Resources
 
         internal void Load()
         {
-            foreach (var item in AppState.PageItems)
+            foreach (var item in AppState.Actors)
             {
                 this.ItemList.Items.Add(item);
             }

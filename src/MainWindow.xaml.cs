@@ -447,7 +447,7 @@ namespace App.Resources
 			gameSession.ConnectHost.FirstSlot.IsChecked = false;
 			gameSession.ConnectHost.SecondSlot.IsChecked = false;
 			gameSession.ConnectHost.ThirdSlot.IsChecked = false;
-			AppState.PageItems.Clear();
+			AppState.Actors.Clear();
 			AppState.ViewMode = ScreenMode.Default;
 		}
 
@@ -457,10 +457,10 @@ namespace App.Resources
 			gameSession.OverlayHost.Refresh();
 			gameSession.MenuHost.Refresh();
 			gameSession.UpdateValues();
-			gameSession.StandbyHost.FirstInput.Value = Convert.ToDecimal(AppState.CommandHub.Hate);
-			gameSession.StandbyHost.SecondInput.Value = Convert.ToDecimal(AppState.CommandHub.Conscious);
-			gameSession.StandbyHost.ThirdInput.Value = Convert.ToDecimal(AppState.CommandHub.Skill);
-			gameSession.StandbyHost.FourthInput.Value = Convert.ToDecimal(AppState.CommandHub.Memory);
+			gameSession.StandbyHost.FirstInput.Value = Convert.ToDecimal(AppState.Reward.Hate);
+			gameSession.StandbyHost.SecondInput.Value = Convert.ToDecimal(AppState.Reward.Conscious);
+			gameSession.StandbyHost.ThirdInput.Value = Convert.ToDecimal(AppState.Reward.Skill);
+			gameSession.StandbyHost.FourthInput.Value = Convert.ToDecimal(AppState.Reward.Memory);
 		}
 
 		private void Button_Save(Object sender, RoutedEventArgs e)
@@ -513,8 +513,8 @@ namespace App.Resources
 			if (AppState.IsStatusActive)
 			{
 				ApplyLoadedValues();
-				controlPanels.Jv4_toolbar_button_Save_lbl.Content = AppState.CommandHub.FilePath;
-				controlPanels.Jv4_toolbar_button_reflect_load_lbl.Content = AppState.CommandHub.FilePath;
+				controlPanels.Jv4_toolbar_button_Save_lbl.Content = AppState.Reward.FilePath;
+				controlPanels.Jv4_toolbar_button_reflect_load_lbl.Content = AppState.Reward.FilePath;
 			}
 			else
 			{
@@ -862,7 +862,7 @@ namespace App.Resources
 
 		private void BGWDO(Object o, DoWorkEventArgs args)
 		{
-			AppState.SessionState.Load(loadBgWorker, args);
+			AppState.Loader.Load(loadBgWorker, args);
 		}
 
 		private static void BGWCompleted(Object o, RunWorkerCompletedEventArgs args)
@@ -881,7 +881,7 @@ namespace App.Resources
 
 		private void BGWDO2(Object o, DoWorkEventArgs args)
 		{
-			AppState.UserSettings.Save(saveBgWorker, args);
+			AppState.Saver.Save(saveBgWorker, args);
 		}
 
 		private static void BGWCompleted2(Object o, RunWorkerCompletedEventArgs args)

@@ -3,7 +3,7 @@ namespace App.Resources
     using System.Windows.Controls;
 
     /// <summary>
-    /// Lists the loaded dialogues (AppState.ImageCache.Dialogues).
+    /// Lists the loaded dialogues (AppState.SaveData.Dialogues).
     /// </summary>
     public sealed partial class OverlayPanel : UserControl
     {
@@ -19,7 +19,7 @@ namespace App.Resources
 
         internal void Load()
         {
-            foreach (var item in AppState.ImageCache.Dialogues)
+            foreach (var item in AppState.SaveData.Dialogues)
             {
                 this.ItemList.Items.Add(item);
             }

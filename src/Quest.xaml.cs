@@ -20,7 +20,7 @@ namespace App.Resources
         {
             InitializeComponent();
             this.ItemList.Items.Clear();
-            foreach (var item in AppState.ImageCache.Quests)
+            foreach (var item in AppState.SaveData.Quests)
             {
                 this.ItemList.Items.Add(item);
             }
@@ -41,13 +41,13 @@ namespace App.Resources
         }
 
         /// <summary>
-        /// Rebuilds from AppState.ImageCache.Quests; the list does not follow later changes on its
+        /// Rebuilds from AppState.SaveData.Quests; the list does not follow later changes on its
         /// own.
         /// </summary>
         internal void Refresh()
         {
             this.ItemList.Items.Clear();
-            foreach (var item in AppState.ImageCache.Quests)
+            foreach (var item in AppState.SaveData.Quests)
             {
                 this.ItemList.Items.Add(item);
             }

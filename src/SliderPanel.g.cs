@@ -238,7 +238,7 @@ namespace App.Resources {
             if (!sliderIndexes.TryGetValue(key, out index)) {
                 return;
             }
-            var item = AppState.PageItems[(int)DataContext];
+            var item = AppState.Actors[(int)DataContext];
             var value = slider.Value;
             switch (index) {
             case 0:

@@ -185,7 +185,7 @@ namespace App.Resources {
         internal void UpdateValues() {
             if (lastChar != setChar) {
                 SliderHost.DataContext = setChar;
-                var item = AppState.PageItems[setChar];
+                var item = AppState.Actors[setChar];
                 SliderHost.ValueSlider1.Value = decimal.Parse(item.Value1, System.Globalization.CultureInfo.InvariantCulture);
                 SliderHost.ValueSlider11.Value = item.Value11;
                 SliderHost.ValueSlider12.Value = item.Value12;
