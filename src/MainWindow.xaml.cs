@@ -50,14 +50,14 @@ namespace App.Resources
 			mainPanelOutSBRD = (Storyboard)FindResource("mainPanelOutSBRD");
 			loadBgWorker = new BackgroundWorker();
 			loadBgWorker.WorkerReportsProgress = true;
-			loadBgWorker.DoWork += BGWDO;
+			loadBgWorker.DoWork += LoadBgWorker_DoWork;
 			loadBgWorker.ProgressChanged += LoadBgWorker_ProgressChanged;
-			loadBgWorker.RunWorkerCompleted += BGWCompleted;
+			loadBgWorker.RunWorkerCompleted += LoadBgWorker_RunWorkerCompleted;
 			saveBgWorker = new BackgroundWorker();
 			saveBgWorker.WorkerReportsProgress = true;
-			saveBgWorker.DoWork += BGWDO2;
+			saveBgWorker.DoWork += SaveBgWorker_DoWork;
 			saveBgWorker.ProgressChanged += SaveBgWorker_ProgressChanged;
-			saveBgWorker.RunWorkerCompleted += BGWCompleted2;
+			saveBgWorker.RunWorkerCompleted += SaveBgWorker_RunWorkerCompleted;
 			AppState.StatusChanged += FileLoaded;
 			AppState.RunningChanged += FileSaved;
 			watchdogTimer = new Timer(1000.0);
@@ -128,8 +128,8 @@ namespace App.Resources
 			// The first child of the storyboard serves only as a template and is cloned once per
 			// element, so the storyboard resource itself is never retargeted.
 			DoubleAnimationUsingKeyFrames mainOpacityParentAnimation = mainPanelSBRD.Children[0] as DoubleAnimationUsingKeyFrames;
-			Storyboard elemAniZyuoro = mainPanelSBRD.Clone();
-			elemAniZyuoro.Children.Clear();
+			Storyboard fadeInStoryboard = mainPanelSBRD.Clone();
+			fadeInStoryboard.Children.Clear();
 			Double animationTiming = 1500.0;
 			// Elements fade in in the order they were added to visibles, starting at 1500 ms with
 			// 100 ms between them. Grids are skipped and do not advance the timing.
@@ -149,7 +149,7 @@ namespace App.Resources
 						animationTiming -= 750.0;
 					}
 					opacityAnimation.BeginTime = TimeSpan.FromMilliseconds(animationTiming);
-					elemAniZyuoro.Children.Add(opacityAnimation);
+					fadeInStoryboard.Children.Add(opacityAnimation);
 					if (elem.Name == "step01")
 					{
 						animationTiming += 750.0;
@@ -159,8 +159,8 @@ namespace App.Resources
 			}
 			// MainPanelCompleted sets mainUi, which is what enables dropping files and dragging
 			// the window.
-			elemAniZyuoro.Completed += MainPanelCompleted;
-			elemAniZyuoro.Begin();
+			fadeInStoryboard.Completed += MainPanelCompleted;
+			fadeInStoryboard.Begin();
 		}
 
 		private void upperLineIndicator_In()
@@ -398,7 +398,8 @@ namespace App.Resources
 					if (!loadBgWorker.IsBusy)
 					{
 						// The session is cleared and IsStatusActive turned off before the worker
-						// starts. BGWCompleted turns it back on once the load has succeeded.
+						// starts. LoadBgWorker_RunWorkerCompleted turns it back on once the load has
+						// succeeded.
 						AppState.IsStatusActive = false;
 						ResetSession();
 						ProgressState.Load.Value = 0.0;
@@ -751,18 +752,18 @@ namespace App.Resources
 
 		private void CharFadeInComplete(Object sender, EventArgs e)
 		{
-			Image btn = sender as Image;
+			Image charImage = sender as Image;
 			// The panel index is the image's position in characterCanvas, so canvas order must
 			// match characterKeys.
-			characterPanel.CharacterIndex = characterCanvas.Children.IndexOf(btn);
+			characterPanel.CharacterIndex = characterCanvas.Children.IndexOf(charImage);
 			characterPanel.IsFadingIn = false;
 			sideCharButtons_In();
 		}
 
 		private void CharFadeOutComplete(Object sender, EventArgs e)
 		{
-			Image btn = sender as Image;
-			btn.Opacity = 0.0;
+			Image charImage = sender as Image;
+			charImage.Opacity = 0.0;
 			characterPanel.IsFadingOut = false;
 		}
 
@@ -808,15 +809,15 @@ namespace App.Resources
 			// The exit animation is cloned and retargeted at rootGrid's opacity; the window closes
 			// only when that fade completes.
 			DoubleAnimationUsingKeyFrames exitAnimation = mainPanelOutSBRD.Children[0] as DoubleAnimationUsingKeyFrames;
-			Storyboard buri = mainPanelOutSBRD.Clone();
-			buri.Children.Clear();
+			Storyboard closeStoryboard = mainPanelOutSBRD.Clone();
+			closeStoryboard.Children.Clear();
 			DoubleAnimationUsingKeyFrames closeAnimation = exitAnimation.Clone();
 			Storyboard.SetTarget(closeAnimation, rootGrid);
 			Storyboard.SetTargetName(closeAnimation, rootGrid.Name);
 			Storyboard.SetTargetProperty(closeAnimation, new PropertyPath(Grid.OpacityProperty));
 			closeAnimation.Completed += CloseAnimationComplete;
-			buri.Children.Add(closeAnimation);
-			buri.Begin();
+			closeStoryboard.Children.Add(closeAnimation);
+			closeStoryboard.Begin();
 		}
 
 		private void Button_About(Object sender, RoutedEventArgs e)
@@ -860,12 +861,12 @@ namespace App.Resources
 			animator.PlayLogo(logoTarget, logoImage, LogoACompleted);
 		}
 
-		private void BGWDO(Object o, DoWorkEventArgs args)
+		private void LoadBgWorker_DoWork(Object o, DoWorkEventArgs args)
 		{
 			AppState.Loader.Load(loadBgWorker, args);
 		}
 
-		private static void BGWCompleted(Object o, RunWorkerCompletedEventArgs args)
+		private static void LoadBgWorker_RunWorkerCompleted(Object o, RunWorkerCompletedEventArgs args)
 		{
 			// A load that failed or was cancelled leaves IsStatusActive off, as LoadFile set it, so
 			// nothing of it is applied and Save stays disabled.
@@ -879,12 +880,12 @@ namespace App.Resources
 			}
 		}
 
-		private void BGWDO2(Object o, DoWorkEventArgs args)
+		private void SaveBgWorker_DoWork(Object o, DoWorkEventArgs args)
 		{
 			AppState.Saver.Save(saveBgWorker, args);
 		}
 
-		private static void BGWCompleted2(Object o, RunWorkerCompletedEventArgs args)
+		private static void SaveBgWorker_RunWorkerCompleted(Object o, RunWorkerCompletedEventArgs args)
 		{
 			// A save that failed shows its error, not the success message that IsRunning raises.
 			if (args.Error != null)
