@@ -15,17 +15,17 @@ namespace App.Resources
 
             // Entry order pairs with the switch below: from the third entry on, an entry's
             // position minus two is its dialogue index.
-            var __prologue_zero = this.ModeSelector.Items.Add("★ Global");
-            var __prologue00 = this.ModeSelector.Items.Add("Jörmungandr");
-            var __prologue01 = this.ModeSelector.Items.Add("Zal");
-            var __prologue02 = this.ModeSelector.Items.Add("Surtr");
-            var __prologue03 = this.ModeSelector.Items.Add("Kara-Turr Arcoverde");
-            var __prologue04 = this.ModeSelector.Items.Add("Gong Xuan");
-            var __prologue05 = this.ModeSelector.Items.Add("Rani");
-            var __prologue06 = this.ModeSelector.Items.Add("Ereshkigal");
-            var __prologue07 = this.ModeSelector.Items.Add("Roland");
-            var __prologue08 = this.ModeSelector.Items.Add("Mechanical Eye Jörmungandr");
-            var __prologue09 = this.ModeSelector.Items.Add("Cardia Caster");
+            this.ModeSelector.Items.Add("★ Global");
+            this.ModeSelector.Items.Add("Jörmungandr");
+            this.ModeSelector.Items.Add("Zal");
+            this.ModeSelector.Items.Add("Surtr");
+            this.ModeSelector.Items.Add("Kara-Turr Arcoverde");
+            this.ModeSelector.Items.Add("Gong Xuan");
+            this.ModeSelector.Items.Add("Rani");
+            this.ModeSelector.Items.Add("Ereshkigal");
+            this.ModeSelector.Items.Add("Roland");
+            this.ModeSelector.Items.Add("Mechanical Eye Jörmungandr");
+            this.ModeSelector.Items.Add("Cardia Caster");
 
         }
 
