@@ -94,8 +94,8 @@ namespace App.Resources
 			// 72, 72) and the kept image covers pixels 228–291 across and 20–83 down. Only the
 			// frames whose 72x72 crop lies inside the sheet are taken, none on a sheet under 72 px.
 			BitmapImage spriteSheet = new BitmapImage(new Uri(String.Concat(filePath, ".png"), UriKind.Relative));
-			Int32 xLen = ((Int32)spriteSheet.PixelWidth - 72 + 112) / 112;
-			Int32 yLen = ((Int32)spriteSheet.PixelHeight - 72 + 16) / 16;
+			Int32 xLen = (spriteSheet.PixelWidth - 72 + 112) / 112;
+			Int32 yLen = (spriteSheet.PixelHeight - 72 + 16) / 16;
 
 			for (Int32 y = 0; y < yLen; y += 1)
 			{
